@@ -29,7 +29,8 @@ public static class Table {
 			for (int z = -1; z <= 1; z += 2) {
 				Box ("TableCorner", x, 1, z, 0.5f, 0.5f);
 				Box ("TableLegTop", x, 0.6f, z, 0.5f, 0.5f);
-				Box ("TableSide", x == z ? 0 : x, 1, x == z ? z : 0, x == z ? 2 : 0.5f, x == z ? 0.5f : 2);
+				bool alongX = x == z;
+				Box ("TableSide", alongX ? 0 : x, 1, alongX ? z : 0, alongX ? 2 : 0.5f, alongX ? 0.5f : 2);
 			}
 	}
 
