@@ -13,11 +13,11 @@ public class GameObjectiveController : MonoBehaviour {
 		int tableIntact = 0;
 
 		GameObject[] corners = GameObject.FindGameObjectsWithTag ("TableCorner");
-		GameObject[] Tabletops = GameObject.FindGameObjectsWithTag ("TableLegTop");
+		GameObject[] legTops = GameObject.FindGameObjectsWithTag ("TableLegTop");
 
 		foreach(GameObject corner in corners)
 		{
-			foreach(GameObject top in Tabletops)
+			foreach(GameObject top in legTops)
 				if(top.collider.bounds.Intersects(corner.collider.bounds))
 					tableIntact++;
 		}
@@ -57,11 +57,11 @@ public class GameObjectiveController : MonoBehaviour {
 		int tableIntact = 0;
 
 		GameObject[] corners = GameObject.FindGameObjectsWithTag ("TableCorner");
-		GameObject[] Tabletops = GameObject.FindGameObjectsWithTag ("TableLegTop");
+		GameObject[] legTops = GameObject.FindGameObjectsWithTag ("TableLegTop");
 
 		foreach(GameObject corner in corners)
 		{
-			foreach(GameObject top in Tabletops)
+			foreach(GameObject top in legTops)
 				if(top.collider.bounds.Intersects(corner.collider.bounds))
 					tableIntact++;
 		}
