@@ -23,7 +23,7 @@ public class GameObjectiveController : MonoBehaviour {
 		}
 
 		int sideMatches = 0;
-		int numIntactCorners = 0;
+		int numIntactSides = 0;
 
 		GameObject[] sides = GameObject.FindGameObjectsWithTag ("TableSide");
 
@@ -36,13 +36,13 @@ public class GameObjectiveController : MonoBehaviour {
 
 				if(sideMatches == 2)
 				{
-					numIntactCorners ++;
+					numIntactSides ++;
 					break;
 				}
 			}
 		}
 
-		if(numIntactCorners == 4)
+		if(numIntactSides == 4)
 		if(tableIntact == 4)
 		{
 
@@ -67,7 +67,7 @@ public class GameObjectiveController : MonoBehaviour {
 		}
 
 		int sideMatches = 0;
-		int numIntactCorners = 0;
+		int numIntactSides = 0;
 
 		GameObject[] sides = GameObject.FindGameObjectsWithTag ("TableSide");
 		
@@ -82,7 +82,7 @@ public class GameObjectiveController : MonoBehaviour {
 				
 				if(sideMatches == 2)
 				{
-					numIntactCorners ++;
+					numIntactSides ++;
 					break;
 				}
 			}
@@ -90,7 +90,7 @@ public class GameObjectiveController : MonoBehaviour {
 
 		// The win code is 3 only when exactly four sides and four leg-top contacts are found. Any
 		// other count, including none when no tagged objects exist, gives 0.
-		if(numIntactCorners == 4)
+		if(numIntactSides == 4)
 		if(tableIntact == 4){ return 3;}
 
 		return 0;
